@@ -12,14 +12,15 @@ namespace AvControl
     {
         private readonly TreeView _Arbre = new TreeView { Dock = DockStyle.Fill, HideSelection = false };
         private readonly List<ICategorizableItem> _Items = new List<ICategorizableItem>();
-        private bool _Silencieux = false;
 
         public Categoriseur()
         {
             Controls.Add(_Arbre);
             _Arbre.AfterSelect += (s, e) =>
             {
-                if (!_Silencieux)
+                // Only the user's choice raises SelectedChange: not a selection made by the code,
+                // nor the one that the tree raises again when its handle is made.
+                if (e.Action != TreeViewAction.Unknown)
                     SelectedChange?.Invoke(this, EventArgs.Empty);
             };
         }
@@ -33,7 +34,7 @@ namespace AvControl
             get { return _Arbre.SelectedNode?.Tag as ICategorizableItem; }
             set
             {
-                Selectionner(value == null ? null : Noeud(value.Id));
+                _Arbre.SelectedNode = value == null ? null : Noeud(value.Id);
                 SelectedChange?.Invoke(this, EventArgs.Empty);
             }
         }
@@ -63,21 +64,8 @@ namespace AvControl
             var Trouve = Noeud(Id);
             if (Trouve == null)
                 return false;
-            Selectionner(Trouve);
+            _Arbre.SelectedNode = Trouve;
             return true;
-        }
-
-        private void Selectionner(TreeNode Noeud)
-        {
-            _Silencieux = true;
-            try
-            {
-                _Arbre.SelectedNode = Noeud;
-            }
-            finally
-            {
-                _Silencieux = false;
-            }
         }
 
         private TreeNode Noeud(string Id)
