@@ -75,10 +75,10 @@ namespace CronDesigner.Tests
             typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Liste, new object[] { Clic });
         }
 
-        public static void Attendre(Func<bool> Condition)
+        public static void Attendre(Func<bool> Condition, int Millisecondes = 10000)
         {
             var Chrono = Stopwatch.StartNew();
-            while (!Condition() && Chrono.ElapsedMilliseconds < 10000)
+            while (!Condition() && Chrono.ElapsedMilliseconds < Millisecondes)
                 Application.DoEvents();
         }
 
