@@ -42,7 +42,17 @@ namespace Example
             if (Commande == "duplicate")
                 Record.DuplicateMode = true;
             if (Commande == "edit" || Commande == "duplicate")
-                Record.OpenReference(args[1]);
+            {
+                try
+                {
+                    Record.OpenReference(args[1]);
+                }
+                catch (Exception e)
+                {
+                    Console.Error.WriteLine(e.Message);
+                    return 1;
+                }
+            }
             else if (args.Length > 0)
             {
                 Console.Error.WriteLine("Usage : Example.exe [--base FICHIER] [edit N | duplicate N | delete N]");
