@@ -27,20 +27,17 @@ namespace piu_Systeme.Utilitaire
         public static string Executer(Instruction Instruction)
         {
             var Parametres = Instruction.Valeurs.ToDictionary(v => "@" + v.Key, v => v.Value);
+            if (Instruction.Type == TypeInstruction.Insert)
+            {
+                LienBase.Executer("INSERT INTO " + Instruction.Table + " (" + string.Join(", ", Instruction.Valeurs.Keys) + ") VALUES (" + string.Join(", ", Parametres.Keys) + ")", Parametres);
+                return LienBase.Lire("SELECT last_insert_rowid()", null)[0][0];
+            }
             Parametres["@reference"] = Instruction.Reference;
             string Condition = " WHERE " + Instruction.IdTable + " = @reference";
-            switch (Instruction.Type)
-            {
-                case TypeInstruction.Insert:
-                    LienBase.Executer("INSERT INTO " + Instruction.Table + " (" + string.Join(", ", Instruction.Valeurs.Keys) + ") VALUES (" + string.Join(", ", Instruction.Valeurs.Keys.Select(k => "@" + k)) + ")", Parametres);
-                    return LienBase.Lire("SELECT last_insert_rowid()", null)[0][0];
-                case TypeInstruction.Update:
-                    LienBase.Executer("UPDATE " + Instruction.Table + " SET " + string.Join(", ", Instruction.Valeurs.Keys.Select(k => k + " = @" + k)) + Condition, Parametres);
-                    break;
-                default:
-                    LienBase.Executer("DELETE FROM " + Instruction.Table + Condition, Parametres);
-                    break;
-            }
+            if (Instruction.Type == TypeInstruction.Update)
+                LienBase.Executer("UPDATE " + Instruction.Table + " SET " + string.Join(", ", Instruction.Valeurs.Keys.Select(k => k + " = @" + k)) + Condition, Parametres);
+            else
+                LienBase.Executer("DELETE FROM " + Instruction.Table + Condition, Parametres);
             return Instruction.Reference;
         }
 
