@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using AvControl;
@@ -21,6 +22,14 @@ namespace CronDesigner.Tests
             return Fenetre;
         }
 
+        /// <summary>
+        /// The row's six plan columns, joined as CronTache.ExecutionPlan.
+        /// </summary>
+        private static string Plan(Dictionary<string, string> Ligne)
+        {
+            return string.Join(" ", new[] { "minutes", "heures", "jom", "mois", "annee", "jos" }.Select(c => Ligne[c]));
+        }
+
         private static string Enregistrer(PluginCronTache Type, string Nom)
         {
             Hote.Cliquer(Saisir(new CronTabRecord(), Type, Nom), "&Valider");
@@ -39,7 +48,7 @@ namespace CronDesigner.Tests
 
             var Ligne = Hote.Lignes().Single();
             Assert.Equal("purge du soir", Ligne["libelle"]);
-            Assert.Equal("0 0,22 * * * *", string.Join(" ", new[] { "minutes", "heures", "jom", "mois", "annee", "jos" }.Select(c => Ligne[c])));
+            Assert.Equal("0 0,22 * * * *", Plan(Ligne));
             Assert.Equal(Hote.Purge.GetUniqueIdentifier(), Ligne["operation"]);
             Assert.Equal(((int)(CronTabOptions.SendReportIfError | CronTabOptions.DeleteIfNoMoreExecute)).ToString(), Ligne["options"]);
             Assert.Equal("1", Ligne["send_report_to"]);
@@ -80,8 +89,7 @@ namespace CronDesigner.Tests
             var Ligne = Hote.Lignes().Single();
             Assert.Equal(No, Ligne["no_crontab"]);
             Assert.Equal("renommée", Ligne["libelle"]);
-            Assert.Equal(Fixe.Minute + " " + Fixe.Hour + " " + Fixe.Day + " " + Fixe.Month + " " + Fixe.Year + " *",
-                string.Join(" ", new[] { "minutes", "heures", "jom", "mois", "annee", "jos" }.Select(c => Ligne[c])));
+            Assert.Equal(Fixe.Minute + " " + Fixe.Hour + " " + Fixe.Day + " " + Fixe.Month + " " + Fixe.Year + " *", Plan(Ligne));
         }
 
         [Fact]
