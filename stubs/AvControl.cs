@@ -27,6 +27,13 @@ namespace AvControl
 
         public event EventHandler SelectedChange;
 
+        // L'arbre couvre tout le contrôle : il porte sa couleur de fond (celle de VCtrlHotSpot).
+        protected override void OnBackColorChanged(EventArgs e)
+        {
+            base.OnBackColorChanged(e);
+            _Arbre.BackColor = BackColor;
+        }
+
         public string ImgDefaultDossier { get; set; }
 
         public ICategorizableItem SelectedItem
@@ -77,7 +84,7 @@ namespace AvControl
     public class IMailDestinataires : UserControl
     {
         private readonly ListBox _Liste = new ListBox { Dock = DockStyle.Fill, IntegralHeight = false };
-        private readonly TextBox _Saisie = new TextBox { Dock = DockStyle.Bottom };
+        private readonly TextBox _Saisie = new TextBox { Dock = DockStyle.Top };
 
         public IMailDestinataires()
         {
