@@ -736,7 +736,7 @@ namespace CronDesigner
                     tabPage2.ResumeLayout();
                 }
             }
-            else
+            else if (tabPage2.Controls.Count > 0)
                 _Tache.Config = ((RepGestionBase.Utilitaire.TacheCron.ICronConfControl)tabPage2.Controls[0]).SaveToString();
 
             // Every tab change refreshes the task data from the form.

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using AvControl;
 using LienSGBDM.SGBDM;
+using PlugIns;
 using Xunit;
 
 namespace CronDesigner.Tests
@@ -77,6 +78,32 @@ namespace CronDesigner.Tests
             Assert.Equal("Relu", Controle.Message.Text);
             Assert.Equal(SansErreur, Controle.LastExecution);
             Assert.Equal("1", Controle.NoProfil);
+
+            // An options control that can't be made leaves the tab empty: going back to the first
+            // tab and saving still work.
+            var SansControle = new TacheSansControle();
+            PluginManager.DefaultManager.CronTasks.Add(SansControle);
+            try
+            {
+                Hote.NouvelleBase();
+                Record = new CronTabRecord();
+                Fenetre = StockageTests.Saisir(Record, SansControle, "Sans contrôle");
+                var Onglets = Hote.Champ<TabControl>(Record, "vTabControl1");
+                Onglets.SelectedTab = Hote.Champ<TabPage>(Record, "tabPage2");
+                Assert.Empty(Onglets.SelectedTab.Controls);
+                Onglets.SelectedIndex = 0;
+                Hote.Cliquer(Fenetre, "&Valider");
+                Assert.Equal(SansControle.Id, Hote.Lignes().Single()["operation"]);
+            }
+            finally
+            {
+                PluginManager.DefaultManager.CronTasks.Remove(SansControle);
+            }
+        }
+
+        private class TacheSansControle : Stubs.TacheMessage
+        {
+            public override string VisualConfigObjectType => "Disparu.TacheOptions";
         }
 
         [Fact]
