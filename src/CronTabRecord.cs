@@ -54,7 +54,7 @@ namespace CronDesigner
                 // Only plugins allowed by the current licence are listed. The current rights are
                 // passed to the list as well.
                 if (Plugin.ControlLicence(Lic))
-                    Liste.AddItem(My, (Plugin as TemplateObjet.Interfaces.ICategorizableItem));
+                    Liste.AddItem(My, Plugin);
             }
             Liste.GenListe();
         }
@@ -197,7 +197,7 @@ namespace CronDesigner
         {
             // SelectTache throws if the plugin is not in the list. The list is then locked so the
             // preset task type cannot be changed.
-            SelectTache((CronType as PlugIns.PluginEntry).GetUniqueIdentifier());
+            SelectTache(CronType.GetUniqueIdentifier());
             _Tache.Config = XmlArgs;
 
             bListTasks.Enabled = false;
@@ -237,7 +237,7 @@ namespace CronDesigner
                 if (v != null)
                 {
                     PluginCronTache tache = (PluginCronTache)v;
-                    _Tache.PluginEntryName = (tache as PlugIns.PluginEntry).GetUniqueIdentifier();
+                    _Tache.PluginEntryName = tache.GetUniqueIdentifier();
                 }
                 UpdateTabState();
             }
@@ -492,7 +492,7 @@ namespace CronDesigner
             if (value != null)
             {
                 PluginCronTache tache = (PluginCronTache)value;
-                _Tache.PluginEntryName = (tache as PlugIns.PluginEntry).GetUniqueIdentifier();
+                _Tache.PluginEntryName = tache.GetUniqueIdentifier();
 
                 // The task's name is copied into the name box only while the user has not typed
                 // one. _AutoTextModify marks this write so vTextBox1_TextChanged does not count it
